@@ -41,6 +41,7 @@ public class MyGPGS : MonoBehaviour {
         // Kept across scene loads so Instance stays valid after scene changes.
         DontDestroyOnLoad(this.gameObject);
         s_Controller = this;
+        jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
 
     }
 

@@ -62,6 +62,13 @@ namespace UnityEngine
         public void Call(string methodName, params object[] args) => Call<object>(methodName, args);
         public T Call<T>(string methodName, params object[] args) => (T)GetType().GetMethod(methodName).Invoke(this, args);
     }
+
+    // Gives the current activity.
+    public class AndroidJavaClass
+    {
+        public AndroidJavaClass(string className) { }
+        public T GetStatic<T>(string fieldName) => (T)(object)com.unity3d.player.UnityPlayerActivity.currentActivity;
+    }
 }
 
 namespace UnityEngine.SocialPlatforms

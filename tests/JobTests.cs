@@ -66,4 +66,22 @@ public class JobTests
         Send("EnableDebug_r");
         Assert.True(PlayGamesPlatform.DebugLogEnabled);
     }
+
+    [Fact]
+    public void CloudSave()
+    {
+        Assert.False(gpgs.IsDownloaded());
+        gpgs.SaveToCloud(1, "hello");
+        gpgs.LoadFromCloud(1, true);
+        Assert.True(gpgs.IsDownloaded());
+        Assert.Equal("hello", gpgs.GetData(1));
+        foreach (bool fromServer in new[] { true, false })
+        {
+            Send("OnApplicationPause", true);
+            gpgs.SaveToCloud(1, "paused");
+            Send("OnApplicationPause", false);
+            gpgs.LoadFromCloud(1, fromServer);
+            Assert.Equal(fromServer ? "hello" : "paused", gpgs.GetData(1));
+        }
+    }
 }
